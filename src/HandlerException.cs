@@ -54,7 +54,7 @@ namespace HandlerException
                         // The new name comes from the current time to the second, in the same
                         // format as the first name.
                         string logNewFileName = System.DateTime.Now.ToString("dd.MM.yyyy.HH.mm.ss");
-                        using(StreamWriter sw = new StreamWriter(RutaLog + @"\" + logNewFileName + ".txt"))
+                        using(StreamWriter sw = new StreamWriter(RutaLog + @"\" + logNewFileName + ".txt", true))
                         {
                             sw.WriteLine(LogLine + "\r\n");
                         }
