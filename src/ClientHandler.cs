@@ -75,9 +75,13 @@ namespace HandlerException
 
             try { 
                 // The type name carries no assembly, so Type.GetType finds only types in mscorlib
-                // or this assembly. An unknown type, or one lacking the needed constructor, falls
-                // back to System.Exception with the same arguments.
+                // or this assembly. An unknown type, one that is not an exception, or one lacking
+                // the needed constructor, falls back to System.Exception with the same arguments.
                 Type eType = System.Type.GetType(node.SelectSingleNode(@"type").InnerText);
+                if (!typeof(Exception).IsAssignableFrom(eType))
+                {
+                    eType = typeof(Exception);
+                }
                 ConstructorInfo ctor = eType.GetConstructor(types);
                 exception = (Exception)ctor.Invoke(param);
             }

@@ -111,6 +111,14 @@ namespace HandlerException.Tests
 
             Assert.Equal(typeof(Exception), rebuilt.GetType());
             Assert.Equal(ex.Message, rebuilt.Message);
+
+            // A type that is not an exception is never built from the detail.
+            string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString());
+            XmlDocument doc = new XmlDocument();
+            doc.LoadXml("<detail><type>System.IO.StreamWriter</type><message>" + path + "</message></detail>");
+            rebuilt = ClientHandler.CatchException(new SoapException("", SoapException.ClientFaultCode, "", doc.DocumentElement));
+            Assert.Equal(typeof(Exception), rebuilt.GetType());
+            Assert.False(System.IO.File.Exists(path));
         }
     }
 }
