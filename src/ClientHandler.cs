@@ -54,11 +54,11 @@ namespace HandlerException
             XmlNode innerNode = node.SelectSingleNode(@"innerException");
             // Every level must carry a message element; without one, InnerText throws
             // NullReferenceException.
-            XmlNode stackNode = node.SelectSingleNode(@"message");
+            XmlNode messageNode = node.SelectSingleNode(@"message");
 
             //Create innerexception
             Type[] types = new Type[] { typeof(string) };
-            object[] param = new object[] { stackNode.InnerText };
+            object[] param = new object[] { messageNode.InnerText };
 
 
             //if innerexception exists
@@ -69,7 +69,7 @@ namespace HandlerException
                 types[0] = typeof(string);
                 types[1] = typeof(Exception);
                 param = new object[2];
-                param[0] = stackNode.InnerText;
+                param[0] = messageNode.InnerText;
                 param[1] = innerException;
             }
 
