@@ -24,8 +24,7 @@ namespace HandlerException
                 // rotation replaces it.
                 if (string.IsNullOrEmpty(LOG_FILE_NAME_ID))
                 {
-                    DateTime date = DateTime.Now;
-                    LOG_FILE_NAME_ID = date.ToString("dd.MM.yyyy.HH.mm.ss");
+                    LOG_FILE_NAME_ID = DateTime.Now.ToString("dd.MM.yyyy.HH.mm.ss");
                 }
 
                 if (!Directory.Exists(RutaLog))
